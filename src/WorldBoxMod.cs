@@ -24,6 +24,7 @@ namespace BetterZombies
             if (!initialized)
             {
                 init();
+                buffDragons();
             }
             // Set after the first pass so init never runs again; running it twice would add every
             // trait a second time.
@@ -32,8 +33,7 @@ namespace BetterZombies
 
         private void init()
         {
-            // "zombie_rat" appears twice, so the rat gets each trait added twice.
-            string[] zombies = {"zombie", "zombie_elf", "zombie_orc", "zombie_dwarf", "zombie_sheep", "zombie_cow", "zombie_penguin", "zombie_turtle", "zombie_crab", "zombie_chicken", "zombie_rat", "zombie_rat", "zombie_cat", "zombie_rabbit", "zombie_wolf", "zombie_bear", "zombie_dog", "zombie_snake", "zombie_frog", "zombie_rhino", "zombie_monkey", "zombie_crocodile", "zombie_hyena", "zombie_buffalo", "zombie_fox"};
+            string[] zombies = {"zombie", "zombie_elf", "zombie_orc", "zombie_dwarf", "zombie_sheep", "zombie_cow", "zombie_penguin", "zombie_turtle", "zombie_crab", "zombie_chicken", "zombie_rat", "zombie_cat", "zombie_rabbit", "zombie_wolf", "zombie_bear", "zombie_dog", "zombie_snake", "zombie_frog", "zombie_rhino", "zombie_monkey", "zombie_crocodile", "zombie_hyena", "zombie_buffalo", "zombie_fox"};
 
             foreach (string prefab in zombies)
             {
@@ -58,7 +58,7 @@ namespace BetterZombies
             }
         }
         /// <summary>
-        /// Not called from Update; it only runs if invoked elsewhere, and each call adds the traits
+        /// Called from Update in the same once-per-process pass as init; each call adds the traits
         /// again.
         /// </summary>
         internal static void buffDragons()

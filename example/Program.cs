@@ -25,10 +25,14 @@ public static class Game
     public static void Register()
     {
         foreach (string id in Units)
+        {
             AssetManager.unitStats.add(id, new ActorStats());
+        }
     }
 
     // Calls the private Update by name, as the engine does each frame.
-    public static void Frame(WorldBoxMod mod) =>
+    public static void Frame(WorldBoxMod mod)
+    {
         typeof(WorldBoxMod).GetMethod("Update", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mod, null);
+    }
 }

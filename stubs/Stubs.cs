@@ -20,10 +20,16 @@ public class UnitLibrary
 {
     private readonly Dictionary<string, ActorStats> units = new Dictionary<string, ActorStats>();
 
-    public void add(string id, ActorStats actor) => units[id] = actor;
+    public void add(string id, ActorStats actor)
+    {
+        units[id] = actor;
+    }
 
     // Throws KeyNotFoundException for an id that was never added.
-    public ActorStats get(string id) => units[id];
+    public ActorStats get(string id)
+    {
+        return units[id];
+    }
 }
 
 public class ActorStats

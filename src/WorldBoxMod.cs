@@ -65,9 +65,9 @@ namespace BetterZombies
         {
             string[] zombies = { "zombie_dragon" };
 
-            foreach (string str in zombies)
+            foreach (string prefab in zombies)
             {
-                ActorStats actor = AssetManager.unitStats.get(str);
+                ActorStats actor = AssetManager.unitStats.get(prefab);
                 actor.traits.Add("agile");
                 actor.traits.Add("tough");
                 actor.traits.Add("strong");
